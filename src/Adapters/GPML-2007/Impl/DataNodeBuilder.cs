@@ -1,0 +1,17 @@
+using Pathways.Elements;
+
+namespace GPML.Format.Gpml2007
+{
+    internal class DataNodeBuilder : ShapeBuilder, IDataNodeBuilder
+    {
+        public DataNodeBuilder(PathwayDocumentReader documentReader)
+            : base(documentReader)
+        {
+        }
+
+        protected override IPathwayElement CreateElementInstance()
+        {
+            return new DataNode();
+        }
+    }
+}

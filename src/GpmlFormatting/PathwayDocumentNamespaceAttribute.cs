@@ -1,0 +1,16 @@
+using System;
+
+namespace GPML
+{
+    [AttributeUsage(
+        AttributeTargets.Class, 
+        AllowMultiple = true, 
+        Inherited = true)]
+    internal class PathwayDocumentNamespaceAttribute : PathwayNamespaceAttribute
+    {
+        public PathwayDocumentNamespaceAttribute(string supportedNamespace) 
+            : base(supportedNamespace)
+        {
+        }
+    }
+}
