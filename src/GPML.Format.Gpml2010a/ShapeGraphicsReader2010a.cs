@@ -11,7 +11,7 @@ namespace GPML.Format.Gpml2010a
 
         public override IGraphics Read( dynamic element )
         {
-            var graphics = base.Read( element );
+            var graphics = base.Read( (object) element );
             ReadFontAttributes( element, graphics );
             ReadShapeType( element, graphics );
             ReadShapeStyleAttributes( element, graphics );

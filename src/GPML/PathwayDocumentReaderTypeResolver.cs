@@ -27,7 +27,7 @@ namespace GPML
         private static System.Collections.Generic.IEnumerable<Attribute> GetPathwayTargetNamespaceAttribute(
             MemberInfo t)
         {
-            return t.GetCustomAttributes(typeof(PathwayDocumentNamespaceAttribute));
+            return Attribute.GetCustomAttributes(t, typeof(PathwayDocumentNamespaceAttribute), false);
         }
     }
 }

@@ -11,6 +11,7 @@ namespace GPML
         {
             return Assembly.GetExecutingAssembly()
                 .GetTypes()
+                .Where(t => t.Name == "Pathway")
                 .FirstOrDefault(t => IsPathwayTypeForNamespace(namespaceName, t));
         }
 

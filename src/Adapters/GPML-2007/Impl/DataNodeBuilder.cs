@@ -13,5 +13,11 @@ namespace GPML.Format.Gpml2007
         {
             return new DataNode();
         }
+
+        protected override void ReadGraphics(dynamic source, IShapeElement element)
+        {
+            var reader = GetService<IDataNodeGraphicsReader>();
+            element.Graphics = reader.Read(source.Graphics);
+        }
     }
 }

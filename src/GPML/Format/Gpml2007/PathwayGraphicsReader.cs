@@ -1,7 +1,3 @@
-using static GPML.Format.GpmlFormat;
-using GPML.Core;
-using Pathways.Mir;
-
 namespace GPML.Format.Gpml2007
 {
     class PathwayGraphicsReader : IPathwayGraphicsReader

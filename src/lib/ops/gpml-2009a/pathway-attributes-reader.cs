@@ -1,5 +1,3 @@
-using Pathways.Attributes;
-
 namespace GPML.Format.Gpml2010a
 {
     class PathwayAttributesReader : GPML.Format.Gpml2007.PathwayAttributesReader

@@ -30,7 +30,7 @@ namespace GPML.Format.Gpml2007
         private static void ReadComments(dynamic source, ICommentGroup commentGroup)
         {
             if (source == null) return;
-            foreach (var n in (IEnumerable)source)
+            foreach (dynamic n in (IEnumerable)source)
             {
                 commentGroup.Comments.Add(new Comment
                 {

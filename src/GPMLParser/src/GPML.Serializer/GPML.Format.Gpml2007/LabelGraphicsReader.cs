@@ -10,7 +10,7 @@ namespace GPML.Format.Gpml2007 {
         }
 
         public override IGraphics Read(dynamic element) {
-            var graphics = base.Read(element);
+            var graphics = base.Read((object)element);
             ReadFontAttributes(element, graphics);
             return graphics;
         }

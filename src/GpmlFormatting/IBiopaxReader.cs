@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+using Pathways.Elements;
+
+namespace GPML.Format
+{
+    internal interface IBiopaxReader
+    {
+        IEnumerable<BiopaxReference> Read(object source);
+    }
+}

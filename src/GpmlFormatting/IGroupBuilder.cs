@@ -1,0 +1,6 @@
+namespace GPML.Format
+{
+    internal interface IGroupBuilder : IElementBuilder
+    {
+    }
+}

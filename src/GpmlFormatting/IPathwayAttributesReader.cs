@@ -1,0 +1,9 @@
+using Pathways;
+
+namespace GPML.Format
+{
+    internal interface IPathwayAttributesReader
+    {
+        void Read(dynamic source, PathwayDocument document);
+    }
+}

@@ -1,0 +1,6 @@
+namespace Pathways.Elements
+{
+    public class Label : Shape
+    {
+    }
+}

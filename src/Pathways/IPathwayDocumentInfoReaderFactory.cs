@@ -1,0 +1,9 @@
+using System.Xml;
+
+namespace Pathways
+{
+    public interface IPathwayDocumentInfoReaderFactory
+    {
+        IPathwayInfoReader CreateReader(IPathwayInfo info, XmlReader reader);
+    }
+}

@@ -1,0 +1,9 @@
+using System.Threading.Tasks;
+
+namespace Pathways
+{
+    public interface IPathwaySource
+    {
+        Task<byte[]> GetPathwayAsync();
+    }
+}
