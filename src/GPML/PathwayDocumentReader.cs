@@ -54,7 +54,7 @@ namespace GPML
 
         private IPathwayInfoReader CreateInfoReader(XmlReader reader)
         {
-            var factory = new PathwayDocumentDocumentInfoReaderFactory();
+            var factory = new PathwayDocumentInfoReaderFactory();
             return factory.CreateReader(PathwayInfo, reader);
         }
 

@@ -6,18 +6,18 @@ using Pathways;
 
 namespace GPML
 {
-    internal class PathwayDocumentDocumentInfoReaderFactory : IPathwayDocumentInfoReaderFactory
+    internal class PathwayDocumentInfoReaderFactory : IPathwayDocumentInfoReaderFactory
     {
         public IPathwayInfoReader CreateReader(IPathwayInfo info, XmlReader reader)
         {
             var namespaceName = info.GetGpmlNamespace();
             Type type = ResolvePathwayInfoReaderType(namespaceName);
             return type != null 
-                ? CreatePathwayInfoReaderFromFileInfo(type, info, reader)
+                ? CreatePathwayDocumentInfoReader(type, info, reader)
                 : CreateDefaultPathwayInfoReader();
         }
 
-        private static PathwayDocumentInfoReader CreatePathwayInfoReaderFromFileInfo(Type readerType, IPathwayInfo info, 
+        private static PathwayDocumentInfoReader CreatePathwayDocumentInfoReader(Type readerType, IPathwayInfo info, 
             XmlReader reader)
         {
             return (PathwayDocumentInfoReader)Activator.CreateInstance(readerType, info);
