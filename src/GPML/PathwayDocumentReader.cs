@@ -163,10 +163,10 @@ namespace GPML
             }
         }
 
-        private static XmlReader CreateGpmlXsdSchemaReader(string gpmlNamespace)
+        private static XmlReader CreateGpmlXsdSchemaReader(string pathwayTypeNamespace)
         {
-            var fileName = gpmlNamespace.Split('.')[2];
-            var xsdContent = Properties.Resources.ResourceManager.GetString(fileName);
+            var resourceName = pathwayTypeNamespace.Split('.')[2];
+            var xsdContent = Properties.Resources.ResourceManager.GetString(resourceName);
             return XmlReader.Create(new StringReader(xsdContent));
         }
 

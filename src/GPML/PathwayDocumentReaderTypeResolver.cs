@@ -11,12 +11,12 @@ namespace GPML
         {
             return Assembly.GetExecutingAssembly()
                 .GetTypes()
-                .FirstOrDefault(t => IsPathwayTypeForNamespace(namespaceName, t));
+                .FirstOrDefault(t => IsReaderForNamespace(namespaceName, t));
         }
 
-        private static bool IsPathwayTypeForNamespace(string namespaceName, MemberInfo t)
+        private static bool IsReaderForNamespace(string namespaceName, MemberInfo t)
         {
-            return GetPathwayTargetNamespaceAttribute(t).Any(IsAttributeForNamespace(namespaceName));
+            return GetPathwayDocumentNamespaceAttribute(t).Any(IsAttributeForNamespace(namespaceName));
         }
 
         private static Func<Attribute, bool> IsAttributeForNamespace(string namespaceName)
@@ -24,7 +24,7 @@ namespace GPML
             return a => ((PathwayDocumentNamespaceAttribute) a).SupportedNamespace == namespaceName;
         }
 
-        private static System.Collections.Generic.IEnumerable<Attribute> GetPathwayTargetNamespaceAttribute(
+        private static System.Collections.Generic.IEnumerable<Attribute> GetPathwayDocumentNamespaceAttribute(
             MemberInfo t)
         {
             return Attribute.GetCustomAttributes(t, typeof(PathwayDocumentNamespaceAttribute), false);

@@ -66,23 +66,23 @@ namespace GPML.Format.Gpml2007
 
         private void BuildGroups(dynamic source, PathwayDocument document)
         {
-            var numbers = (IEnumerable<dynamic>)source;
+            var elements = (IEnumerable<dynamic>)source;
             var builder = GetService<IGroupBuilder>();
-            BuildElements(document, numbers, builder);
+            BuildElements(document, elements, builder);
         }
 
         private void BuildLabels(dynamic source, PathwayDocument document)
         {
-            IEnumerable<dynamic> numbers = (IEnumerable<dynamic>)source;
+            IEnumerable<dynamic> elements = (IEnumerable<dynamic>)source;
             var builder = GetService<ILabelBuilder>();
-            BuildElements(document, numbers, builder);
+            BuildElements(document, elements, builder);
         }
 
         private void BuildShapes(dynamic source, PathwayDocument document)
         {
-            IEnumerable<dynamic> numbers = (IEnumerable<dynamic>)source;
+            IEnumerable<dynamic> elements = (IEnumerable<dynamic>)source;
             var builder = GetService<IShapeBuilder>();
-            BuildElements(document, numbers, builder);
+            BuildElements(document, elements, builder);
         }
 
         /// <summary>
@@ -96,9 +96,9 @@ namespace GPML.Format.Gpml2007
 
         private void BuildDataNodes(dynamic source, PathwayDocument document)
         {
-            IEnumerable<dynamic> numbers = (IEnumerable<dynamic>)source;
+            IEnumerable<dynamic> elements = (IEnumerable<dynamic>)source;
             var builder = GetService<IDataNodeBuilder>();
-            BuildElements(document, numbers, builder);
+            BuildElements(document, elements, builder);
         }
 
         private static void BuildElements(PathwayDocument document, IEnumerable<dynamic> elements, IElementBuilder builder)

@@ -25,10 +25,10 @@ namespace GPML.Format.Gpml2007
             ReadCommentGroup(source, (ICommentGroup) element);
         }
 
-        private void ReadCommentGroup(dynamic element, ICommentGroup shape)
+        private void ReadCommentGroup(dynamic element, ICommentGroup commentGroup)
         {
             ICommentGroupReader reader = GetService<ICommentGroupReader>();
-            reader.Read(element, shape);
+            reader.Read(element, commentGroup);
         }
 
         private static void ReadGroupId(dynamic source, Group group)

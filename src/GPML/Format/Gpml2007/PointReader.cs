@@ -12,24 +12,24 @@ namespace GPML.Format.Gpml2007
                 RelYSpecified = GetRelYSpecified(source),
                 ArrowHead = GetArrowHead(source)
             };
-            GetRelX(source, p);
-            GetRelY(source, p);
-            GetGraphId(source, p);
-            GetGraphRef(source, p);
+            ReadRelX(source, p);
+            ReadRelY(source, p);
+            ReadGraphId(source, p);
+            ReadGraphRef(source, p);
             return p;
         }
 
-        private void GetGraphRef(dynamic source, Point point)
+        private void ReadGraphRef(dynamic source, Point point)
         {
             point.GraphRef = source.GraphRef;
         }
 
-        private void GetGraphId(dynamic source, Point point)
+        private void ReadGraphId(dynamic source, Point point)
         {
             point.GraphId = source.GraphId;
         }
 
-        private static void GetRelY(dynamic source, Point p) 
+        private static void ReadRelY(dynamic source, Point p) 
         {
             if (p.RelYSpecified)
             {
@@ -37,7 +37,7 @@ namespace GPML.Format.Gpml2007
             }
         }
 
-        private static void GetRelX(dynamic source, Point p)
+        private static void ReadRelX(dynamic source, Point p)
         {
             if (p.RelXSpecified)
             {

@@ -26,12 +26,12 @@ namespace GPML.Format.Gpml2010a
             ReadShapeStyleAttributes(element, graphics);
 
             // MISC
-            GetFillColor(element, graphics);
+            ReadFillColor(element, graphics);
 
             return graphics;
         }
 
-        private static void GetFillColor(dynamic element, IGraphics graphics)
+        private static void ReadFillColor(dynamic element, IGraphics graphics)
         {
             graphics.FillColor = (string)element.FillColor;
         }

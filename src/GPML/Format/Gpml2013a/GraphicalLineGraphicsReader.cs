@@ -30,11 +30,11 @@ namespace GPML.Format.Gpml2013a
         private void ReadPoints(dynamic source, LineGraphics graphics)
         {
             var points = (IEnumerable)source.Point;
-            var serializer = DocumentReader.GetService<IPointReader>();
+            var pointReader = DocumentReader.GetService<IPointReader>();
 
             foreach (dynamic point in points)
             {
-                graphics.Points.Add(serializer.Read(point));
+                graphics.Points.Add(pointReader.Read(point));
             }
         }
 
@@ -49,8 +49,8 @@ namespace GPML.Format.Gpml2013a
 
         private void ReadShapeStyleAttributes(dynamic source, IShapeStyleAttributes graphics)
         {
-            IShapeStyleAttributeReader serializer = GetService<IShapeStyleAttributeReader>();
-            serializer.Read(source, graphics);
+            IShapeStyleAttributeReader shapeStyleAttributeReader = GetService<IShapeStyleAttributeReader>();
+            shapeStyleAttributeReader.Read(source, graphics);
         }
     }
 }
