@@ -92,8 +92,7 @@ namespace GPML
         private async Task<object> ReadPathway(CancellationToken cancellationToken, string ns)
         {
             Type documentType = PathwayTypeResolver.ResolveType(ns);
-            var pathw = await DeserializePathwayAsync(documentType, cancellationToken).ConfigureAwait(false);
-            return pathw;
+            return await DeserializePathwayAsync(documentType, cancellationToken).ConfigureAwait(false);
         }
 
         private PathwayDocument GetCachedPathwayDocument()

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.IO;
-using System.Runtime.Serialization.Formatters;
 using System.Threading.Tasks;
 using System.Xml;
 using Pathways;

@@ -30,8 +30,7 @@ namespace GPML.Format.Gpml2007
 		{
 			if (source != null)
 			{
-				var references = source.Select<XmlElement, BiopaxReference>(ReadReferenceNode).Where(NotNull).ToList();
-				return references;
+				return source.Select<XmlElement, BiopaxReference>(ReadReferenceNode).Where(NotNull).ToList();
 			}
 			return Enumerable.Empty<BiopaxReference>();
 		}

@@ -1,5 +1,3 @@
-using System.Runtime.CompilerServices;
-using Microsoft.CSharp.RuntimeBinder;
 using Pathways.Elements;
 
 namespace GPML.Format.Gpml2007
@@ -22,7 +20,7 @@ namespace GPML.Format.Gpml2007
             ReadStyle(source, group);
             ReadTextLabel(source, group);
             ReadGroupId(source, group);
-            ReadCommentGroup(source, (ICommentGroup) element);
+            ReadCommentGroup(source, group);
         }
 
         private void ReadCommentGroup(dynamic element, ICommentGroup commentGroup)

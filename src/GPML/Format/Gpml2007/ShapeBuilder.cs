@@ -27,8 +27,7 @@ namespace GPML.Format.Gpml2007
 
         private static void SetTextLabel(dynamic element, IShapeElement shape)
         {
-            var shape1 = shape;
-            shape1.TextLabel = (string) element.TextLabel;
+            shape.TextLabel = (string) element.TextLabel;
         }
 
         private void ReadCommentGroup(dynamic element, ICommentGroup shape)
@@ -49,8 +48,7 @@ namespace GPML.Format.Gpml2007
         protected virtual void ReadGraphics(dynamic source, IShapeElement element)
         {
             var reader = GetService<IShapeGraphicsReader>();
-            IShapeElement shape = element;
-            shape.Graphics = (IGraphics) reader.Read(source.Graphics);
+            element.Graphics = reader.Read(source.Graphics);
         }
     }
 }
